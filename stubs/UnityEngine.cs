@@ -67,11 +67,7 @@ namespace UnityEngine {
         }
 
         public virtual object Invoke(string methodName, object[] args) {
-            MethodInfo method = GetType().GetMethod(methodName);
-            if (method == null) {
-                throw new MissingMethodException(GetType().FullName, methodName);
-            }
-            return method.Invoke(this, args);
+            return AndroidJavaObject.CallJava(GetType(), this, methodName, args);
         }
     }
 }
